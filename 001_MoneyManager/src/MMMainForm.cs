@@ -366,6 +366,7 @@ namespace MoneyManager
 				int index = ListMonthData.SelectedItems[0].Index;
 				ListMonthData.SelectedItems[0].Remove();
 				ListMonthData.Items.Insert(index, item);
+				Edited = true;
 
 				InfomationFlush();
 			}
@@ -392,6 +393,7 @@ namespace MoneyManager
 			XMLGlobalConfigsCls.WindowState = this.WindowState;
 			XMLGlobalConfigsCls.WindowLocation = this.Location;
 			XMLGlobalConfigsCls.WindowSize = this.Size;
+			XMLGlobalConfigsCls.SplitterDistance = this.splitContainer.SplitterDistance;
 
 			for (int loop = 0; loop < ListMonthData.Columns.Count; loop++) {
 				XMLGlobalConfigsCls.HeaderSize[loop] = ListMonthData.Columns[loop].Width;
@@ -440,6 +442,7 @@ namespace MoneyManager
 				foreach (ListViewItem item in ListMonthData.SelectedItems) {
 						item.Remove();
 				}
+				Edited = true;
 				this.InputClear();
 				this.InfomationFlush();
 			}
@@ -448,6 +451,7 @@ namespace MoneyManager
 		private void 全消去ToolStripMenuItem_Click(object sender, EventArgs e) {
 			if (MessageBox.Show("本当に" + dateTimePicker.Value.Month.ToString() + "月のデータをすべて消去してもよろしいですか？", this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 				ListMonthData.Items.Clear();
+				Edited = true;
 				this.InputClear();
 				this.InfomationFlush();
 			}
@@ -490,12 +494,14 @@ namespace MoneyManager
 				// Delete removes only the first selected item, while the menu's remove command
 				// removes every selected item.
 				ListMonthData.Items.RemoveAt(ListMonthData.SelectedItems[0].Index);
+				Edited = true;
 				InputClear();
 				InfomationFlush();
 				return;
 			}
 			// Alt+Up and Alt+Down reorder the selected entry.
 			if (Control.ModifierKeys == Keys.Alt) {
+				Edited = true;
 				switch (e.KeyCode) {
 					case Keys.Up:
 						ListItemMove(true, ListMonthData);
@@ -578,10 +584,12 @@ namespace MoneyManager
 
 		private void 上へ移動ToolStripMenuItem_Click(object sender, EventArgs e) {
 			ListItemMove(true, ListMonthData);
+			Edited = true;
 		}
 
 		private void 下へ移動ToolStripMenuItem_Click(object sender, EventArgs e) {
 			ListItemMove(false, ListMonthData);
+			Edited = true;
 		}
 
 
