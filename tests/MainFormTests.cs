@@ -98,6 +98,19 @@ namespace Tests
         }
 
         [Fact]
+        public void MonthView_LeapDaySortsInAnyYear()
+        {
+            Open();
+            DateTime leap = new DateTime(2028, 2, 29);
+            Add(leap, "leap", 0, 500);
+            Add(leap.AddDays(-19), "tea", 0, 300);
+            Get<DateTimePicker>("dateTimePicker").Value = day;
+            Assert.Empty(Ui.Modal(() => Get<DateTimePicker>("dateTimePicker").Value = leap, Ui.Reply(DialogResult.OK)));
+            Add(leap.AddDays(-9), "milk", 0, 200);
+            Assert.Equal("tea,milk,leap", Names());
+        }
+
+        [Fact]
         public void Add_RefusesEmptyName_AddsOnEnter_AndClearsInputs()
         {
             Open();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace TorvaTix
@@ -31,9 +32,20 @@ namespace TorvaTix
 
             if (ColumnModes[SortColumn] == ComparerMode.DateTime)
             {
-                return DateTime.Compare(DateTime.Parse(textX), DateTime.Parse(textY));
+                return DateTime.Compare(ParseDate(textX), ParseDate(textY));
             }
             return string.Compare(textX, textY);
+        }
+
+        // A text without a year (MM/dd) is read in a leap year, so that 02/29 exists whatever today's year.
+        private static DateTime ParseDate(string text)
+        {
+            DateTime date;
+            if (DateTime.TryParseExact("2000 " + text, "yyyy MM/dd", null, DateTimeStyles.None, out date))
+            {
+                return date;
+            }
+            return DateTime.Parse(text);
         }
     }
 }
