@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Globalization;
 using System.Windows.Forms;
 
 namespace TorvaTix
@@ -37,15 +36,10 @@ namespace TorvaTix
             return string.Compare(textX, textY);
         }
 
-        // A text without a year (MM/dd) is read in a leap year, so that 02/29 exists whatever today's year.
+        // Dates come as MM/dd texts. They are read in a leap year, so that 02/29 exists whatever today's year.
         private static DateTime ParseDate(string text)
         {
-            DateTime date;
-            if (DateTime.TryParseExact("2000 " + text, "yyyy MM/dd", null, DateTimeStyles.None, out date))
-            {
-                return date;
-            }
-            return DateTime.Parse(text);
+            return DateTime.ParseExact("2000 " + text, "yyyy MM/dd", null);
         }
     }
 }
