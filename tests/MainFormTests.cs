@@ -59,6 +59,12 @@ namespace Tests
             Ui.Click(form, "btn_Add");
         }
 
+        void Reload()
+        {
+            Get<DateTimePicker>("dateTimePicker").Value = day.AddMonths(1);
+            Get<DateTimePicker>("dateTimePicker").Value = day;
+        }
+
         void Select(params int[] rows)
         {
             foreach (ListViewItem item in List.Items) item.Selected = rows.Contains(item.Index);
@@ -168,6 +174,7 @@ namespace Tests
             Fill(day, "c");
             Ui.Click(form, "btn_Insert");
             Assert.Equal("a,c,b", Names());
+            Reload();
 
             Select(0);
             Fill(day, "z", 10);
@@ -177,6 +184,7 @@ namespace Tests
             Select(0);
             Fill(day, "z", 10);
             Ui.Modal(() => Ui.Click(form, "btn_Edit"), Ui.Reply(DialogResult.Yes));
+            Reload();
             Assert.Equal("z,c,b", Names());
             Assert.Equal(Money(10), Cell(0, 3));
         }
@@ -189,13 +197,16 @@ namespace Tests
             Select(0, 2);
             Ui.Click(form, "btn_Remove");
             Assert.Equal("b,d,e", Names());
+            Reload();
             Select(1, 2);
             Ui.Call(form, "ListMonthData_KeyDown", List, new KeyEventArgs(Keys.Delete));
+            Reload();
             Assert.Equal("b,e", Names());
             Ui.Modal(() => Ui.Click(form, "全消去ToolStripMenuItem"), Ui.Reply(DialogResult.No));
             Assert.Equal("b,e", Names());
             var said = Ui.Modal(() => Ui.Click(form, "btn_RemoveAll"), Ui.Reply(DialogResult.Yes));
             Assert.Equal("本当に" + day.Month + "月のデータをすべて消去してもよろしいですか？", said.Single());
+            Reload();
             Assert.Empty(List.Items);
         }
 
@@ -279,7 +290,7 @@ namespace Tests
             Assert.Equal("キャンセルされました。", Ui.Modal(() => Ui.Click(form, "cSV出力ToolStripMenuItem"), Ui.Reply(DialogResult.Cancel), Ui.Reply(DialogResult.OK))[1]);
             string csv = dir + "out.csv";
             Ui.Modal(() => Ui.Click(form, "cSV出力ToolStripMenuItem"), f => Ui.ChooseFile(f, csv), Ui.Reply(DialogResult.OK));
-            Assert.Equal("日付,名目,備考,収入,支出\r\n" + day.AddDays(1).ToString("MM/dd") + ",食費,昼,0,980\r\n",
+            Assert.Equal("日付,名目,備考,収入,支出\r\n" + day.AddDays(1).ToString("MM/dd") + ",\"食費\",\"昼\",0,980\r\n",
                 File.ReadAllText(csv, Encoding.GetEncoding("Shift_JIS")));
             Assert.Equal(new byte[] { 0x93, 0xFA }, File.ReadAllBytes(csv).Take(2));
         }

@@ -526,14 +526,14 @@ namespace MoneyManager
 				foreach (ListViewItem item in ListMonthData.Items) {
 					XMLMonthConfigs ChartItem = ((XMLMonthConfigs)item.Tag);
 					OutputString += ChartItem.Date.ToString(DateFormat) + "," +
-					ChartItem.Name + "," +
-					ChartItem.Other + "," +
+					"\"" + ChartItem.Name.Replace("\"", "\"\"") + "\"," +
+					"\"" + ChartItem.Other.Replace("\"", "\"\"") + "\"," +
 					ChartItem.Income + "," +
 					ChartItem.Payment + "\r\n";
 				}
 
-				// The CSV is written in Shift_JIS and overwrites any existing file. Fields are
-				// written without quoting.
+				// The CSV is written in Shift_JIS and overwrites any existing file. 名目 and 備考 are
+				// quoted, so a comma or quote in them keeps its column.
 				System.Text.Encoding sjisEnc = System.Text.Encoding.GetEncoding("Shift_JIS");
 
 				using (StreamWriter sw = new StreamWriter(OutputPath, false, sjisEnc)) {
