@@ -98,8 +98,7 @@ namespace Tests
             Assert.Equal("note", Cell(1, 2));
             Select(0);
             Ui.Click(form, "btn_Remove");
-            Get<DateTimePicker>("dateTimePicker").Value = day.AddMonths(1);
-            Get<DateTimePicker>("dateTimePicker").Value = day;
+            Reload();
             Assert.Equal("b", Names());
         }
 
