@@ -9,15 +9,12 @@ namespace TorvaTix
     {
         public static object XMLDeserialize(Type type, string path)
         {
-            object tmpobj=null;
             XmlSerializer ser = new XmlSerializer(type);
 
             using (FileStream fs = new FileStream(path, FileMode.Open))
             {
-                tmpobj = ser.Deserialize(fs);
+                return ser.Deserialize(fs);
             }
-            
-            return tmpobj;
         }
 
         public static void XMLSerialize(Type type,object targetobject, string path)
@@ -32,21 +29,19 @@ namespace TorvaTix
 
         public static object BinaryDeserialize(string path)
         {
-            object tmpobj=null;
             using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
-                BinaryFormatter cker = new BinaryFormatter();
-                tmpobj = cker.Deserialize(fs);
+                BinaryFormatter formatter = new BinaryFormatter();
+                return formatter.Deserialize(fs);
             }
-            return tmpobj;
         }
 
         public static void BinarySerialize(object obj, string path)
         {
             using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
             {
-                BinaryFormatter cker = new BinaryFormatter();
-                cker.Serialize(fs, obj);
+                BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Serialize(fs, obj);
             } 
         }
     }
