@@ -46,9 +46,9 @@ namespace MoneyManager
 					// Characters 4–5 of the file name are taken as the month, so names must be at
 					// least six characters.
 					item.Text = Path.GetFileNameWithoutExtension(xmlpath).Substring(4, 2) + "月";
-					item.SubItems.Add(string.Format("{0:C}", MonthIncome));
-					item.SubItems.Add(string.Format("{0:C}", MonthPayment));
-					item.SubItems.Add(string.Format("{0:C}", MonthAll));
+					item.SubItems.Add(string.Format(MMMainForm.MoneyFormat, MonthIncome));
+					item.SubItems.Add(string.Format(MMMainForm.MoneyFormat, MonthPayment));
+					item.SubItems.Add(string.Format(MMMainForm.MoneyFormat, MonthAll));
 					StatisticsList.Items.Add(item);
 
 					YearAllIncome += MonthIncome;
@@ -58,9 +58,9 @@ namespace MoneyManager
 				ListViewItem YearAll = new ListViewItem();
 				YearAll.BackColor = Color.Moccasin;
 				YearAll.Text = "合計";
-				YearAll.SubItems.Add(string.Format("{0:C}", YearAllIncome));
-				YearAll.SubItems.Add(string.Format("{0:C}", YearAllPayment));
-				YearAll.SubItems.Add(string.Format("{0:C}", YearAllMonth));
+				YearAll.SubItems.Add(string.Format(MMMainForm.MoneyFormat, YearAllIncome));
+				YearAll.SubItems.Add(string.Format(MMMainForm.MoneyFormat, YearAllPayment));
+				YearAll.SubItems.Add(string.Format(MMMainForm.MoneyFormat, YearAllMonth));
 				StatisticsList.Items.Add(YearAll);
 			} catch (Exception ex) {
 				MessageBox.Show("年間統計の動的算出・出力中にエラーが発生しました、以下はエラーの詳細です。\n" + ex.Message, this.Text);
