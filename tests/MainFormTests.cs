@@ -356,10 +356,10 @@ namespace Tests
                 Ui.Modal(() => Open(), Ui.Reply(DialogResult.OK));
                 Assert.Equal(Application.StartupPath + @"\Data\", MMMainForm.configDir);
                 form.Close();
-                File.WriteAllText(Path.Combine(Application.StartupPath, MMMainForm.Appointment), "");
+                File.WriteAllText(Path.Combine(Application.StartupPath, MMMainForm.MultiUserSwitchFile), "");
                 var said = Ui.Modal(() => Open(), Ui.Reply(DialogResult.OK));
                 Assert.Equal("マルチユーザへの切り替えを行いました。", said[0]);
-                Assert.False(Directory.Exists(data) || File.Exists(Path.Combine(Application.StartupPath, MMMainForm.Appointment)));
+                Assert.False(Directory.Exists(data) || File.Exists(Path.Combine(Application.StartupPath, MMMainForm.MultiUserSwitchFile)));
                 Assert.Equal(dir, MMMainForm.configDir);
             }
             finally

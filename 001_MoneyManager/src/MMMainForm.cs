@@ -23,7 +23,7 @@ namespace MoneyManager
 		private string configGlobal = configDir + "config.xml";
 
 		string OpenMonthFile = string.Empty;
-		public const string Appointment = @"_Multi_";
+		public const string MultiUserSwitchFile = @"_Multi_";
 
 		public const string MoneyFormat="{0:C}";
 		public const string DateFormat="MM/dd";
@@ -102,10 +102,10 @@ namespace MoneyManager
 
 
 			//以下、マルチチェック	
-			if (File.Exists(Application.StartupPath + @"\" + Appointment)) {
+			if (File.Exists(Application.StartupPath + @"\" + MultiUserSwitchFile)) {
 				try {
 					Directory.Move(Application.StartupPath + @"\Data\", Application.StartupPath + @"\Data" + DateTime.Now.ToString("yyyyMMddhhmmss"));
-					File.Delete(Application.StartupPath + @"\" + Appointment);
+					File.Delete(Application.StartupPath + @"\" + MultiUserSwitchFile);
 					MessageBox.Show("マルチユーザへの切り替えを行いました。", "確認");
 				}
 				catch {
