@@ -222,13 +222,13 @@ namespace MoneyManager
 		}
 
 		private XMLMonthConfigs CreateXMLitem(DateTime date, string Name, long Income, long Pay, string Other ) {
-			XMLMonthConfigs XMLMonthConfigsCls = new XMLMonthConfigs();
-			XMLMonthConfigsCls.Date = date;
-			XMLMonthConfigsCls.Name=Name;
-			XMLMonthConfigsCls.Other=Other;
-			XMLMonthConfigsCls.Income=Income;
-			XMLMonthConfigsCls.Payment=Pay;
-			return XMLMonthConfigsCls;
+			XMLMonthConfigs xmlitem = new XMLMonthConfigs();
+			xmlitem.Date = date;
+			xmlitem.Name=Name;
+			xmlitem.Other=Other;
+			xmlitem.Income=Income;
+			xmlitem.Payment=Pay;
+			return xmlitem;
 		}
 
 		bool Edited=false;
