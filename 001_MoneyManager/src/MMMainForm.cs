@@ -169,9 +169,7 @@ namespace MoneyManager
 		/// </summary>
 		private void RegisterPreset(string addTitle, string addOther) {
 			if (XMLGlobalConfigsCls.AutoPreset_Title) {
-				int TitleIndex = -1;
-				TitleIndex = XMLGlobalConfigsCls.PresetsTitle.IndexOf(addTitle);
-				if (TitleIndex == -1) {
+				if (XMLGlobalConfigsCls.PresetsTitle.IndexOf(addTitle) == -1) {
 					XMLGlobalConfigsCls.PresetsTitle.Add(addTitle);
 					tb_Title.Items.Add(addTitle);
 				}
@@ -183,9 +181,7 @@ namespace MoneyManager
 				if (addOther == "" | addOther == " " | addOther == "　") {
 					return;
 				}
-				int OtherIndex = -1;
-				OtherIndex = XMLGlobalConfigsCls.PresetsOther.IndexOf(addOther);
-				if (OtherIndex == -1) {
+				if (XMLGlobalConfigsCls.PresetsOther.IndexOf(addOther) == -1) {
 					XMLGlobalConfigsCls.PresetsOther.Add(addOther);
 					tb_Other.Items.Add(addOther);
 				}
