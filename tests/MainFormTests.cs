@@ -11,7 +11,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// MoneyManager's jobs, through MMMainForm as Program starts it, in a fresh data folder.
+    /// MoneyManager's features, through MMMainForm as Program starts it, in a fresh data folder.
     /// </summary>
     public class MainFormTests : IDisposable
     {

@@ -8,7 +8,7 @@ using TorvaTix;
 namespace TorvaTixExample
 {
     /// <summary>
-    /// Calls each of TorvaTix's jobs once and prints what came back.
+    /// Calls each TorvaTix helper once and prints what came back.
     /// Usage: mono TorvaTixExample.exe INIFILE (a display is needed for the dialogs)
     /// </summary>
     static class Program
